@@ -1,0 +1,7 @@
+namespace ADT.FaultContracts {
+   public class AttenderChangedException
+   {
+      private string errorMessage = string.Empty;
+      public string ErrorMessage { get { return errorMessage; } set { errorMessage = value; } }
+   }
+}

@@ -1,0 +1,12 @@
+namespace ADT.FaultContracts {
+
+    public class LocationChangedException {
+        private string errorMessage = string.Empty;
+
+        public string ErrorMessage {
+            get { return this.errorMessage; }
+            set { this.errorMessage = value; }
+        }
+    }
+
+}

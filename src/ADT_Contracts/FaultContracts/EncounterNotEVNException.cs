@@ -1,0 +1,17 @@
+using System.Security.Cryptography.X509Certificates;
+
+namespace ADT.FaultContracts
+{
+    public class EncounterNotEVNException
+    {
+        private string errorMessage = string.Empty;
+        public string ErrorMessage
+        {
+            get { return errorMessage; }
+            set { errorMessage = value; }
+        }
+      
+
+
+    }
+}
