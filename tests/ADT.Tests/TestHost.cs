@@ -46,6 +46,11 @@ namespace ADT.Tests
             return new Encounter { id = new List<II> { new II { root = "2.16.840.1.113883.2.1", extension = id } } };
         }
 
+        public static EncounterParameter ById(string id)
+        {
+            return new EncounterParameter { EncounterID = Ids(id).id };
+        }
+
         /// <summary>
         /// An encounter admitted to a bed, with a diet and an attender.
         /// </summary>
