@@ -19,6 +19,7 @@ namespace ADT.ServiceContracts
         [FaultContract(typeof(EncounterNotActiveException))]
         void AttendingPractitionerEventChange(MinoTia.HL7.ITS.ADT.Encounter AttendingPractitionerEventChangeRequest);
 
+        [OperationContract]
         void AttendingPractitionerEventChangeCancel(MinoTia.HL7.ITS.ADT.Encounter AttendingPractitionerEventChangeCancelRequest);
         
     }

@@ -19,6 +19,7 @@ namespace ADT.ServiceContracts
         [FaultContract(typeof(EncounterNotActiveException))]
         void EncounterDietEventChange(MinoTia.HL7.ITS.ADT.Encounter EncounterDietEventChangeRequest);
 
+        [OperationContract]
         void EncounterDietEventChangeCancel(MinoTia.HL7.ITS.ADT.Encounter EncounterDietEventChangeCancelRequest);
         
     }

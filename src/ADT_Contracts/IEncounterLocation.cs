@@ -19,6 +19,7 @@ namespace ADT.ServiceContracts
         [FaultContract(typeof(EncounterNotActiveException))]
         void EncounterLocationEventChange(MinoTia.HL7.ITS.ADT.Encounter EncounterLocationEventChangeRequest);
 
+        [OperationContract]
         void EncounterLocationEventChangeCancel(MinoTia.HL7.ITS.ADT.Encounter EncounterLocationEventChangeCancelRequest);
     }
 }

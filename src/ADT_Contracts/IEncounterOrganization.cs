@@ -21,6 +21,7 @@ namespace ADT.ServiceContracts
         void EncounterOrganizationEventChange(MinoTia.HL7.ITS.ADT.Encounter EncounterOrganizationEventChangeRequest);
         
         
+        [OperationContract]
         void EncounterOrganizationEventChangeCancel(MinoTia.HL7.ITS.ADT.Encounter EncounterOrganizationEventChangeCancelRequest);
 
     }

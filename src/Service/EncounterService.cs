@@ -180,11 +180,18 @@ namespace ADT.Service
         {
             encounter.effectiveTime = encounter.effectiveTime ?? new IVL_TS();
             encounter.effectiveTime.high = end;
-            Location current = Current(encounter);
-            if (current != null)
+            EndLocation(Current(encounter), end);
+        }
+
+        /// <summary>
+        /// Sets (or, with null, clears) the end of a location's time.
+        /// </summary>
+        private static void EndLocation(Location location, TS end)
+        {
+            if (location != null)
             {
-                current.time = current.time ?? new IVL_TS();
-                current.time.high = end;
+                location.time = location.time ?? new IVL_TS();
+                location.time.high = end;
             }
         }
 

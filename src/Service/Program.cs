@@ -27,6 +27,7 @@ namespace ADT.Service
         public static ServiceHost CreateHost(string baseAddress, EncounterService service)
         {
             ServiceHost host = new ServiceHost(service, new Uri(baseAddress));
+            host.Description.Behaviors.Add(new PlainFaultBehavior());
             foreach (Type contract in service.GetType().GetInterfaces().Where(i => i.IsDefined(typeof(ServiceContractAttribute), false)))
             {
                 host.AddServiceEndpoint(contract, new BasicHttpBinding(), contract.Name.Substring(1));
