@@ -51,7 +51,7 @@ namespace ADT.Service
             {
                 DateTime at = date ?? DateTime.Now;
                 List<EncounterResponse> beds = new List<EncounterResponse>();
-                foreach (Encounter encounter in encounters.Where(e => Status(e) != "aborted" && Status(e) != "nullified"))
+                foreach (Encounter encounter in encounters.Where(e => Status(e) != Aborted && Status(e) != Nullified))
                 {
                     Location location = encounter.location?.FirstOrDefault(l => l.bedID != null && Holds(l.time, at));
                     if (location != null && In(param?.Organization, location.organizationID) && In(param?.Department, location.departmentID)

@@ -20,6 +20,8 @@ namespace ADT.Service
     {
         private const string Active = "active";
         private const string Completed = "completed";
+        private const string Aborted = "aborted";
+        private const string Nullified = "nullified";
         private const string TimeFormat = "yyyyMMddHHmmss";
         private static readonly string[] TimeFormats = { "yyyyMMdd", "yyyyMMddHHmm", TimeFormat };
 
@@ -248,7 +250,7 @@ namespace ADT.Service
 
         private void Abort(Encounter request)
         {
-            SetStatus(FindActive(request.id), "aborted");
+            SetStatus(FindActive(request.id), Aborted);
         }
 
         private void Complete(Encounter request)
@@ -273,7 +275,7 @@ namespace ADT.Service
 
         private void Nullify(Encounter request)
         {
-            SetStatus(Find(request.id), "nullified");
+            SetStatus(Find(request.id), Nullified);
         }
     }
 }
