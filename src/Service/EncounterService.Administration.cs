@@ -24,12 +24,7 @@ namespace ADT.Service
 
         public void ReactivateEncounter(Encounter encounter)
         {
-            Execute(() =>
-            {
-                Encounter stored = Find(encounter.id);
-                SetStatus(stored, Active);
-                SetEnd(stored, null);
-            });
+            Execute(() => Reopen(Find(encounter.id)));
         }
     }
 }

@@ -269,8 +269,16 @@ namespace ADT.Service
             {
                 throw Fault<EncounterNotCompletedException>("Encounter is not completed");
             }
-            SetStatus(stored, Active);
-            SetEnd(stored, null);
+            Reopen(stored);
+        }
+
+        /// <summary>
+        /// Makes the encounter active again, with no end to it or to its current location.
+        /// </summary>
+        private static void Reopen(Encounter encounter)
+        {
+            SetStatus(encounter, Active);
+            SetEnd(encounter, null);
         }
 
         private void Nullify(Encounter request)
