@@ -216,7 +216,7 @@ namespace ADT.Service
 
         /// <summary>
         /// The request replaces the stored encounter, which keeps its status, locations, diets and attenders:
-        /// those have change operations of their own.
+        /// those have change operations of their own. Its code and creation date stay where the request has none.
         /// </summary>
         private void Revise(Encounter request)
         {
@@ -245,6 +245,8 @@ namespace ADT.Service
             request.location = stored.location;
             request.diet = stored.diet;
             request.attender = stored.attender;
+            request.code = request.code ?? stored.code;
+            request.CreationDate = request.CreationDate ?? stored.CreationDate;
             encounters[encounters.IndexOf(stored)] = request;
         }
 

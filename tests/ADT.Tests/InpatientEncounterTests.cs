@@ -28,9 +28,15 @@ namespace ADT.Tests
         [Fact]
         public void LifeCycleMovesThroughEachStatus()
         {
+            IEncounterQuery query = host.Client<IEncounterQuery>();
+            string created = query.GetEncounterByID(ById("E1")).CreationDate.value;
             Encounter revised = NewEncounter("E1");
             revised.reasonCodeDetailed = new ST { value = "revised" };
             client.InpatientEncounterEventRevise(revised);
+            Encounter found = query.GetEncounterByID(ById("E1"));
+            Assert.Equal("revised", found.reasonCodeDetailed.value);
+            Assert.Equal("IMP", found.code.code);
+            Assert.Equal(created, found.CreationDate.value);
             client.InpatientEncounterEventComplete(Ids("E1"));
             Assert.Throws<FaultException<EncounterNotActiveException>>(() => client.InpatientEncounterEventAbort(Ids("E1")));
             client.InpatientEncounterEventCompleteCancel(Ids("E1"));
