@@ -52,6 +52,10 @@ namespace ADT.Service
                 {
                     factory.Abort();
                 }
+                catch (TimeoutException)
+                {
+                    factory.Abort();
+                }
             }
         }
     }

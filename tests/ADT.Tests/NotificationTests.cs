@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using ADT.Service;
 using ADT.ServiceContracts;
 using MinoTia.HL7.ITS.ADT;
 using Xunit;
@@ -81,6 +84,21 @@ namespace ADT.Tests
             subscribe.Subscribe("http://127.0.0.1:" + TestHost.FreePort() + "/Gone");
             subscribe.Subscribe(listener.Address);
             Publish();
+            Assert.Single(listener.Received);
+        }
+
+        [Fact]
+        public void SlowSubscriberDoesNotStopTheOthers()
+        {
+            // a subscriber that takes the request and never answers: the call to it times out (a minute);
+            // the service is called in process, as a client's own call would time out first
+            TcpListener slow = new TcpListener(IPAddress.Loopback, 0);
+            slow.Start();
+            EncounterService service = new EncounterService();
+            service.Subscribe("http://127.0.0.1:" + ((IPEndPoint)slow.LocalEndpoint).Port + "/Slow");
+            service.Subscribe(listener.Address);
+            service.Notification(Message.CreateMessage(MessageVersion.Soap11, "http://encounter.notify.changes", new EncounterNotification()));
+            slow.Stop();
             Assert.Single(listener.Received);
         }
     }
