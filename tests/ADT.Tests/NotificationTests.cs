@@ -61,19 +61,19 @@ namespace ADT.Tests
             host.Dispose();
         }
 
-        private void Publish()
+        private static void Publish(INotification to)
         {
-            notification.Notification(Message.CreateMessage(MessageVersion.Soap11, "http://encounter.notify.changes", new EncounterNotification()));
+            to.Notification(Message.CreateMessage(MessageVersion.Soap11, "http://encounter.notify.changes", new EncounterNotification()));
         }
 
         [Fact]
         public void SubscriberReceivesNotificationsUntilItUnsubscribes()
         {
             string subscription = subscribe.Subscribe(listener.Address);
-            Publish();
+            Publish(notification);
             Assert.Equal(new[] { "http://encounter.notify.changes EncounterNotification" }, listener.Received);
             subscribe.Unsubscribe(subscription);
-            Publish();
+            Publish(notification);
             Assert.Single(listener.Received);
         }
 
@@ -83,7 +83,7 @@ namespace ADT.Tests
             Assert.Throws<FaultException>(() => subscribe.Subscribe("Listener"));
             subscribe.Subscribe("http://127.0.0.1:" + TestHost.FreePort() + "/Gone");
             subscribe.Subscribe(listener.Address);
-            Publish();
+            Publish(notification);
             Assert.Single(listener.Received);
         }
 
@@ -97,7 +97,7 @@ namespace ADT.Tests
             EncounterService service = new EncounterService();
             service.Subscribe("http://127.0.0.1:" + ((IPEndPoint)slow.LocalEndpoint).Port + "/Slow");
             service.Subscribe(listener.Address);
-            service.Notification(Message.CreateMessage(MessageVersion.Soap11, "http://encounter.notify.changes", new EncounterNotification()));
+            Publish(service);
             slow.Stop();
             Assert.Single(listener.Received);
         }
