@@ -1,5 +1,3 @@
-using System.Security.Cryptography.X509Certificates;
-
 namespace ADT.FaultContracts
 {
     public class EncounterNotEVNException

@@ -1,4 +1,3 @@
-using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using ADT.FaultContracts;
 using MinoTia.HL7.ITS.ADT;

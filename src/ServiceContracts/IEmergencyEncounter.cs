@@ -1,4 +1,3 @@
-using System.Security.Cryptography.X509Certificates;
 using MinoTia.HL7.ITS.ADT;
 using System.ServiceModel;
 using ADT.FaultContracts;

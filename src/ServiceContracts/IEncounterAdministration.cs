@@ -1,4 +1,3 @@
-using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using MinoTia.HL7.ITS.ADT;
 using ADT.FaultContracts;

@@ -1,5 +1,4 @@
 using System;
-using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using MinoTia.HL7.ITS.ADT;
 using ADT.FaultContracts;

@@ -4,10 +4,7 @@ using System.Xml.Serialization;
 using MinoTia.HL7.ITS.ADT;
 using System.Diagnostics;
 using System.Collections.Generic;
-using ADT.FaultContracts;
-using ADT.DataTypes.Exceptions;
 using System.Runtime.Serialization;
-using System.ServiceModel;
 
 namespace MinoTia.HL7.ITS.ADT {
 
