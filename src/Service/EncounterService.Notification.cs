@@ -48,11 +48,7 @@ namespace ADT.Service
                     factory.CreateChannel().Notification(Message.CreateMessage(copy.Version, copy.Headers.Action, copy.GetReaderAtBodyContents()));
                     factory.Close();
                 }
-                catch (CommunicationException)
-                {
-                    factory.Abort();
-                }
-                catch (TimeoutException)
+                catch (Exception e) when (e is CommunicationException || e is TimeoutException)
                 {
                     factory.Abort();
                 }
